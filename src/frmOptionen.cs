@@ -1,0 +1,492 @@
+namespace Haushaltsbuch_4._0 {
+    using System;
+    using Microsoft.VisualBasic;
+    using System.Windows.Forms;
+    using System.Drawing;
+
+    public partial class frmOptionen : System.Windows.Forms.Form
+    {
+        private void cmdKatEntf_Click(object sender, EventArgs e)
+        {
+            int kat, unt, lastKat, lastUnt, altIndex, untIndex;
+            bool check, result;
+
+            if (lstKateg.SelectedIndex > -1) {
+                check = rdbEin.Checked;
+                if (check) {
+                    result = IndexKateg == Information.UBound(TempKategEin, 1) & Information.UBound(TempKategEin, 1) != 0;
+                    // Deleting the last entry of a list with more than one entry keeps only the
+                    // first IndexKateg elements. For example, with UBound 3 and IndexKateg 3 the
+                    // array is cut to length 3, so no shifting is needed.
+                    if (result) TempKategEin = (mdlDateiInOut.Kateg[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategEin, new mdlDateiInOut.Kateg[IndexKateg - 1 + 1]); else {
+                        result = Information.UBound(TempKategEin, 1) == 0;
+                        // A list with a single entry (UBound 0) becomes null instead of an empty
+                        // array, so later code that checks this list must allow for null.
+                        if (result) TempKategEin = null; else {
+                            // Any other position: each entry after IndexKateg moves one place
+                            // down, and then the array is shortened by one.
+                            int startKat = IndexKateg;
+                            lastKat = Information.UBound(TempKategEin, 1) - 1;
+                            for (kat = startKat; kat <= lastKat; kat++) {
+                                TempKategEin[kat].Name = TempKategEin[kat + 1].Name;
+                                // The subcategory arrays of slot kat are grown one element at a
+                                // time to the length of slot kat + 1. CopyArray keeps the old
+                                // contents, and each slot ends up with fresh arrays that are not
+                                // shared with its neighbour. Both UnterKateg and DefWert are
+                                // resized on each pass, so the two arrays stay the same length.
+                                int startUnt = 0;
+                                lastUnt = Information.UBound(TempKategEin[kat + 1].UnterKateg, 1);
+                                for (unt = startUnt; unt <= lastUnt; unt++) {
+                                    TempKategEin[kat].UnterKateg = (string[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategEin[kat].UnterKateg, new string[unt + 1]);
+                                    TempKategEin[kat].DefWert = (float[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategEin[kat].DefWert, new float[unt + 1]);
+                                    TempKategEin[kat].UnterKateg[unt] = TempKategEin[kat + 1].UnterKateg[unt];
+                                    TempKategEin[kat].DefWert[unt] = TempKategEin[kat + 1].DefWert[unt];
+                                }
+                            }
+
+                            // Drops the last element, which is now a duplicate of the one before
+                            // it after the shift. For example, UBound 4 gives a new length of 4.
+                            TempKategEin = (mdlDateiInOut.Kateg[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategEin, new mdlDateiInOut.Kateg[Information.UBound(TempKategEin, 1) - 1 + 1]);
+                        }
+                    }
+                } else {
+                    result = rdbAusFix.Checked;
+                    if (result) {
+                        check = IndexKateg == Information.UBound(TempKategAusFix, 1) & Information.UBound(TempKategAusFix, 1) != 0;
+                        // Same rule as for income: cut the array when the selection is the last of
+                        // several entries, set it to null when it is the only entry, otherwise
+                        // shift down and shorten.
+                        if (check) TempKategAusFix = (mdlDateiInOut.Kateg[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategAusFix, new mdlDateiInOut.Kateg[IndexKateg - 1 + 1]); else {
+                            result = Information.UBound(TempKategAusFix, 1) == 0;
+                            if (result) TempKategAusFix = null; else {
+                                int startKat = IndexKateg;
+                                lastKat = Information.UBound(TempKategAusFix, 1) - 1;
+                                for (kat = startKat; kat <= lastKat; kat++) {
+                                    TempKategAusFix[kat].Name = TempKategAusFix[kat + 1].Name;
+                                    int startUnt = 0;
+                                    lastUnt = Information.UBound(TempKategAusFix[kat + 1].UnterKateg, 1);
+                                    for (unt = startUnt; unt <= lastUnt; unt++) {
+                                        TempKategAusFix[kat].UnterKateg = (string[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategAusFix[kat].UnterKateg, new string[unt + 1]);
+                                        TempKategAusFix[kat].DefWert = (float[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategAusFix[kat].DefWert, new float[unt + 1]);
+                                        TempKategAusFix[kat].UnterKateg[unt] = TempKategAusFix[kat + 1].UnterKateg[unt];
+                                        TempKategAusFix[kat].DefWert[unt] = TempKategAusFix[kat + 1].DefWert[unt];
+                                    }
+                                }
+
+                                TempKategAusFix = (mdlDateiInOut.Kateg[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategAusFix, new mdlDateiInOut.Kateg[Information.UBound(TempKategAusFix, 1) - 1 + 1]);
+                            }
+                        }
+                    } else {
+                        result = rdbAusVar.Checked;
+                        if (result) {
+                            check = IndexKateg == Information.UBound(TempKategAusVar, 1) & Information.UBound(TempKategAusVar, 1) != 0;
+                            // Same rule as for income and fixed expenses, applied to the variable
+                            // expenses.
+                            if (check) TempKategAusVar = (mdlDateiInOut.Kateg[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategAusVar, new mdlDateiInOut.Kateg[IndexKateg - 1 + 1]); else {
+                                result = Information.UBound(TempKategAusVar, 1) == 0;
+                                if (result) TempKategAusVar = null; else {
+                                    int startKat = IndexKateg;
+                                    lastKat = Information.UBound(TempKategAusVar, 1) - 1;
+                                    for (kat = startKat; kat <= lastKat; kat++) {
+                                        TempKategAusVar[kat].Name = TempKategAusVar[kat + 1].Name;
+                                        int startUnt = 0;
+                                        lastUnt = Information.UBound(TempKategAusVar[kat + 1].UnterKateg, 1);
+                                        for (unt = startUnt; unt <= lastUnt; unt++) {
+                                            TempKategAusVar[kat].UnterKateg = (string[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategAusVar[kat].UnterKateg, new string[unt + 1]);
+                                            TempKategAusVar[kat].DefWert = (float[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategAusVar[kat].DefWert, new float[unt + 1]);
+                                            TempKategAusVar[kat].UnterKateg[unt] = TempKategAusVar[kat + 1].UnterKateg[unt];
+                                            TempKategAusVar[kat].DefWert[unt] = TempKategAusVar[kat + 1].DefWert[unt];
+                                        }
+                                    }
+
+                                    TempKategAusVar = (mdlDateiInOut.Kateg[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategAusVar, new mdlDateiInOut.Kateg[Information.UBound(TempKategAusVar, 1) - 1 + 1]);
+                                }
+                            }
+                        }
+                    }
+                }
+
+                // IndexKateg is saved before Show_Kateg refills the list. If the deleted entry was
+                // the last one, the new count equals the old index, so the selection moves back
+                // one place. Otherwise the entry that moved into the old position is selected. An
+                // empty list gets no selection.
+                altIndex = IndexKateg;
+                Show_Kateg();
+                result = lstKateg.Items.Count == 0;
+                if (result) lstKateg.SelectedIndex = -1; else {
+                    result = altIndex == lstKateg.Items.Count;
+                    if (result) lstKateg.SelectedIndex = altIndex - 1; else {
+                        lstKateg.SelectedIndex = altIndex;
+                    }
+                }
+
+                // Reloads the subcategory list for the category that is now selected.
+                Show_UnterKat();
+            }
+
+            // This check runs even after a category has just been deleted. It uses whatever
+            // subcategory selection the list holds at this point.
+            result = lstUntKat.SelectedIndex > -1;
+            if (result) {
+                untIndex = lstUntKat.SelectedIndex;
+                result = rdbEin.Checked;
+                if (result) {
+                    // Moves every subcategory after the selected one down one place. Name and
+                    // default amount move together, so the two arrays keep matching indices.
+                    int startUnt = untIndex;
+                    lastUnt = Information.UBound(TempKategEin[IndexKateg].UnterKateg, 1) - 1;
+                    for (unt = startUnt; unt <= lastUnt; unt++) {
+                        TempKategEin[IndexKateg].UnterKateg[unt] = TempKategEin[IndexKateg].UnterKateg[unt + 1];
+                        TempKategEin[IndexKateg].DefWert[unt] = TempKategEin[IndexKateg].DefWert[unt + 1];
+                    }
+
+                    // Shortens UnterKateg by one element. DefWert is then sized from the new
+                    // UnterKateg bound, so both arrays end with the same length. For example, with
+                    // 4 subcategories (UBound 3) both arrays end at length 3.
+                    TempKategEin[IndexKateg].UnterKateg = (string[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategEin[IndexKateg].UnterKateg, new string[Information.UBound(TempKategEin[IndexKateg].UnterKateg, 1) - 1 + 1]);
+                    TempKategEin[IndexKateg].DefWert = (float[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategEin[IndexKateg].DefWert, new float[Information.UBound(TempKategEin[IndexKateg].UnterKateg, 1) + 1]);
+                } else {
+                    result = rdbAusFix.Checked;
+                    if (result) {
+                        int startUnt = untIndex;
+                        lastUnt = Information.UBound(TempKategAusFix[IndexKateg].UnterKateg, 1) - 1;
+                        for (unt = startUnt; unt <= lastUnt; unt++) {
+                            TempKategAusFix[IndexKateg].UnterKateg[unt] = TempKategAusFix[IndexKateg].UnterKateg[unt + 1];
+                            TempKategAusFix[IndexKateg].DefWert[unt] = TempKategAusFix[IndexKateg].DefWert[unt + 1];
+                        }
+
+                        TempKategAusFix[IndexKateg].UnterKateg = (string[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategAusFix[IndexKateg].UnterKateg, new string[Information.UBound(TempKategAusFix[IndexKateg].UnterKateg, 1) - 1 + 1]);
+                        TempKategAusFix[IndexKateg].DefWert = (float[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategAusFix[IndexKateg].DefWert, new float[Information.UBound(TempKategAusFix[IndexKateg].UnterKateg, 1) + 1]);
+                    } else {
+                        result = rdbAusVar.Checked;
+                        if (result) {
+                            int startUnt = untIndex;
+                            lastUnt = Information.UBound(TempKategAusVar[IndexKateg].UnterKateg, 1) - 1;
+                            for (unt = startUnt; unt <= lastUnt; unt++) {
+                                TempKategAusVar[IndexKateg].UnterKateg[unt] = TempKategAusVar[IndexKateg].UnterKateg[unt + 1];
+                                TempKategAusVar[IndexKateg].DefWert[unt] = TempKategAusVar[IndexKateg].DefWert[unt + 1];
+                            }
+
+                            TempKategAusVar[IndexKateg].UnterKateg = (string[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategAusVar[IndexKateg].UnterKateg, new string[Information.UBound(TempKategAusVar[IndexKateg].UnterKateg, 1) - 1 + 1]);
+                            TempKategAusVar[IndexKateg].DefWert = (float[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategAusVar[IndexKateg].DefWert, new float[Information.UBound(TempKategAusVar[IndexKateg].UnterKateg, 1) + 1]);
+                        }
+                    }
+                }
+
+                // After the refill, the selection follows the same rule as for categories: the
+                // previous item if the last one was removed, the same position otherwise, and no
+                // selection if the list is empty.
+                Show_UnterKat();
+                result = lstUntKat.Items.Count == 0;
+                if (result) lstUntKat.SelectedIndex = -1; else {
+                    result = untIndex == lstUntKat.Items.Count;
+                    if (result) lstUntKat.SelectedIndex = untIndex - 1; else {
+                        lstUntKat.SelectedIndex = untIndex;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Sorts only while a category or a subcategory is selected. The field d holds the current
+        /// direction: each click passes the opposite direction to Sort_Kateg_Alp, swaps the button
+        /// image to match and flips d, so clicks alternate between the two orders.
+        /// </summary>
+        private void cmdAlpOrdnen_Click(object sender, EventArgs e)
+        {
+            if (lstKateg.SelectedIndex > -1 | lstUntKat.SelectedIndex > -1) if (d) {
+                    Sort_Kateg_Alp(false);
+                    cmdAlpOrdnen.Image = imgOptionen.Images[0];
+                    d = false;
+                } else {
+                    Sort_Kateg_Alp(true);
+                    cmdAlpOrdnen.Image = imgOptionen.Images[1];
+                    d = true;
+                }
+        }
+
+        /// <summary>
+        /// Moves the selected category, or else the selected subcategory, up by one place by
+        /// swapping it with its predecessor.
+        /// </summary>
+        private void cmdKatAuf_Click(object sender, EventArgs e)
+        {
+            // temp holds a full copy of the moving category. Its slot is overwritten before the
+            // predecessor's slot receives the saved content, so without this copy the data would
+            // be lost.
+            mdlDateiInOut.Kateg temp = default;
+            int unt, index, katIndex, lastTemp, lastCur, lastPrev;
+            bool check = lstKateg.SelectedIndex > -1;
+            bool result;
+
+            if (check) {
+                index = lstKateg.SelectedIndex;
+                // The first entry cannot move up, so index must be above 0. That also means the
+                // list has at least two entries.
+                check = lstKateg.Items.Count > 1 & index > 0;
+                if (check) {
+                    result = rdbEin.Checked;
+                    if (result) {
+                        // Step 1 of the swap: copy name, subcategories and default amounts of slot
+                        // index into temp, building fresh arrays.
+                        temp.Name = TempKategEin[index].Name;
+                        int startTemp = 0;
+                        lastTemp = Information.UBound(TempKategEin[index].UnterKateg, 1);
+                        for (unt = startTemp; unt <= lastTemp; unt++) {
+                            result = unt == 0;
+                            if (result) {
+                                // At unt 0 the arrays are created new instead of resized. This
+                                // drops any longer arrays left over from a previous use of temp or
+                                // of the slot.
+                                temp.UnterKateg = new string[1];
+                                temp.DefWert = new float[1];
+                            } else {
+                                temp.UnterKateg = (string[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(temp.UnterKateg, new string[unt + 1]);
+                                temp.DefWert = (float[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(temp.DefWert, new float[unt + 1]);
+                            }
+
+                            temp.UnterKateg[unt] = TempKategEin[index].UnterKateg[unt];
+                            temp.DefWert[unt] = TempKategEin[index].DefWert[unt];
+                        }
+
+                        // Step 2: slot index takes over the predecessor's content. Its arrays are
+                        // rebuilt to the predecessor's length, which may be shorter or longer than
+                        // the slot's own.
+                        TempKategEin[index].Name = TempKategEin[index - 1].Name;
+                        int startCur = 0;
+                        lastCur = Information.UBound(TempKategEin[index - 1].UnterKateg, 1);
+                        for (unt = startCur; unt <= lastCur; unt++) {
+                            result = unt == 0;
+                            if (result) {
+                                TempKategEin[index].UnterKateg = new string[1];
+                                TempKategEin[index].DefWert = new float[1];
+                            } else {
+                                TempKategEin[index].UnterKateg = (string[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategEin[index].UnterKateg, new string[unt + 1]);
+                                TempKategEin[index].DefWert = (float[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategEin[index].DefWert, new float[unt + 1]);
+                            }
+
+                            TempKategEin[index].UnterKateg[unt] = TempKategEin[index - 1].UnterKateg[unt];
+                            TempKategEin[index].DefWert[unt] = TempKategEin[index - 1].DefWert[unt];
+                        }
+
+                        // Step 3: the predecessor's slot receives the saved copy from temp, sized
+                        // to temp's subcategory count.
+                        TempKategEin[index - 1].Name = temp.Name;
+                        int startPrev = 0;
+                        lastPrev = Information.UBound(temp.UnterKateg, 1);
+                        for (unt = startPrev; unt <= lastPrev; unt++) {
+                            result = unt == 0;
+                            if (result) {
+                                TempKategEin[index - 1].UnterKateg = new string[1];
+                                TempKategEin[index - 1].DefWert = new float[1];
+                            } else {
+                                checked {
+                                    TempKategEin[index - 1].UnterKateg = (string[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategEin[index - 1].UnterKateg, new string[unt + 1]);
+                                }
+
+                                checked {
+                                    TempKategEin[index - 1].DefWert = (float[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategEin[index - 1].DefWert, new float[unt + 1]);
+                                }
+                            }
+
+                            TempKategEin[index - 1].UnterKateg[unt] = temp.UnterKateg[unt];
+                            TempKategEin[index - 1].DefWert[unt] = temp.DefWert[unt];
+                        }
+                    } else {
+                        result = rdbAusFix.Checked;
+                        if (result) {
+                            // Same three-step swap through temp for the fixed expenses.
+                            temp.Name = TempKategAusFix[index].Name;
+                            int startTemp = 0;
+                            lastTemp = Information.UBound(TempKategAusFix[index].UnterKateg, 1);
+                            for (unt = startTemp; unt <= lastTemp; unt++) {
+                                result = unt == 0;
+                                if (result) {
+                                    temp.UnterKateg = new string[1];
+                                    temp.DefWert = new float[1];
+                                } else {
+                                    temp.UnterKateg = (string[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(temp.UnterKateg, new string[unt + 1]);
+                                    temp.DefWert = (float[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(temp.DefWert, new float[unt + 1]);
+                                }
+
+                                temp.UnterKateg[unt] = TempKategAusFix[index].UnterKateg[unt];
+                                temp.DefWert[unt] = TempKategAusFix[index].DefWert[unt];
+                            }
+
+                            TempKategAusFix[index].Name = TempKategAusFix[index - 1].Name;
+                            int startCur = 0;
+                            lastCur = Information.UBound(TempKategAusFix[index - 1].UnterKateg, 1);
+                            for (unt = startCur; unt <= lastCur; unt++) {
+                                result = unt == 0;
+                                if (result) {
+                                    TempKategAusFix[index].UnterKateg = new string[1];
+                                    TempKategAusFix[index].DefWert = new float[1];
+                                } else {
+                                    TempKategAusFix[index].UnterKateg = (string[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategAusFix[index].UnterKateg, new string[unt + 1]);
+                                    TempKategAusFix[index].DefWert = (float[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategAusFix[index].DefWert, new float[unt + 1]);
+                                }
+
+                                TempKategAusFix[index].UnterKateg[unt] = TempKategAusFix[index - 1].UnterKateg[unt];
+                                TempKategAusFix[index].DefWert[unt] = TempKategAusFix[index - 1].DefWert[unt];
+                            }
+
+                            TempKategAusFix[index - 1].Name = temp.Name;
+                            int startPrev = 0;
+                            lastPrev = Information.UBound(temp.UnterKateg, 1);
+                            for (unt = startPrev; unt <= lastPrev; unt++) {
+                                result = unt == 0;
+                                if (result) {
+                                    TempKategAusFix[index - 1].UnterKateg = new string[1];
+                                    TempKategAusFix[index - 1].DefWert = new float[1];
+                                } else {
+                                    checked {
+                                        TempKategAusFix[index - 1].UnterKateg = (string[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategAusFix[index - 1].UnterKateg, new string[unt + 1]);
+                                    }
+
+                                    checked {
+                                        TempKategAusFix[index - 1].DefWert = (float[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategAusFix[index - 1].DefWert, new float[unt + 1]);
+                                    }
+                                }
+
+                                TempKategAusFix[index - 1].UnterKateg[unt] = temp.UnterKateg[unt];
+                                TempKategAusFix[index - 1].DefWert[unt] = temp.DefWert[unt];
+                            }
+                        } else {
+                            result = rdbAusVar.Checked;
+                            if (result) {
+                                // Same three-step swap through temp for the variable expenses.
+                                temp.Name = TempKategAusVar[index].Name;
+                                int startTemp = 0;
+                                lastTemp = Information.UBound(TempKategAusVar[index].UnterKateg, 1);
+                                for (unt = startTemp; unt <= lastTemp; unt++) {
+                                    result = unt == 0;
+                                    if (result) {
+                                        temp.UnterKateg = new string[1];
+                                        temp.DefWert = new float[1];
+                                    } else {
+                                        temp.UnterKateg = (string[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(temp.UnterKateg, new string[unt + 1]);
+                                        temp.DefWert = (float[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(temp.DefWert, new float[unt + 1]);
+                                    }
+
+                                    temp.UnterKateg[unt] = TempKategAusVar[index].UnterKateg[unt];
+                                    temp.DefWert[unt] = TempKategAusVar[index].DefWert[unt];
+                                }
+
+                                TempKategAusVar[index].Name = TempKategAusVar[index - 1].Name;
+                                int startCur = 0;
+                                lastCur = Information.UBound(TempKategAusVar[index - 1].UnterKateg, 1);
+                                for (unt = startCur; unt <= lastCur; unt++) {
+                                    result = unt == 0;
+                                    if (result) {
+                                        TempKategAusVar[index].UnterKateg = new string[1];
+                                        TempKategAusVar[index].DefWert = new float[1];
+                                    } else {
+                                        TempKategAusVar[index].UnterKateg = (string[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategAusVar[index].UnterKateg, new string[unt + 1]);
+                                        TempKategAusVar[index].DefWert = (float[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategAusVar[index].DefWert, new float[unt + 1]);
+                                    }
+
+                                    TempKategAusVar[index].UnterKateg[unt] = TempKategAusVar[index - 1].UnterKateg[unt];
+                                    TempKategAusVar[index].DefWert[unt] = TempKategAusVar[index - 1].DefWert[unt];
+                                }
+
+                                TempKategAusVar[index - 1].Name = temp.Name;
+                                int startPrev = 0;
+                                lastPrev = Information.UBound(temp.UnterKateg, 1);
+                                for (unt = startPrev; unt <= lastPrev; unt++) {
+                                    result = unt == 0;
+                                    if (result) {
+                                        TempKategAusVar[index - 1].UnterKateg = new string[1];
+                                        TempKategAusVar[index - 1].DefWert = new float[1];
+                                    } else {
+                                        checked {
+                                            TempKategAusVar[index - 1].UnterKateg = (string[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategAusVar[index - 1].UnterKateg, new string[unt + 1]);
+                                        }
+
+                                        checked {
+                                            TempKategAusVar[index - 1].DefWert = (float[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategAusVar[index - 1].DefWert, new float[unt + 1]);
+                                        }
+                                    }
+
+                                    TempKategAusVar[index - 1].UnterKateg[unt] = temp.UnterKateg[unt];
+                                    TempKategAusVar[index - 1].DefWert[unt] = temp.DefWert[unt];
+                                }
+                            }
+                        }
+                    }
+
+                    // The lists are refilled first; then the selection is set to index - 1 so that
+                    // it follows the entry that moved up.
+                    Show_Kateg();
+                    Show_UnterKat();
+                    lstKateg.SelectedIndex = index - 1;
+                }
+            }
+
+            result = lstUntKat.SelectedIndex > -1;
+            if (result) {
+                // For subcategories, only the name and default amount at index and index - 1 are
+                // exchanged. The arrays keep their length, so no resizing is needed.
+                index = lstUntKat.SelectedIndex;
+                result = lstUntKat.Items.Count > 1 & index > 0;
+                if (result) {
+                    check = rdbEin.Checked;
+                    if (check) {
+                        // The category that owns the subcategories is looked up here. A result of
+                        // -1 means none was found, and then nothing is swapped.
+                        katIndex = Get_Kateg_Von_UnterKateg(TempKategEin);
+                        result = katIndex > -1;
+                        if (result) {
+                            // Only the first element of temp is used, as a one-item buffer for the
+                            // swap.
+                            temp.UnterKateg = new string[1];
+                            temp.DefWert = new float[1];
+                            temp.UnterKateg[0] = TempKategEin[katIndex].UnterKateg[index];
+                            temp.DefWert[0] = TempKategEin[katIndex].DefWert[index];
+                            TempKategEin[katIndex].UnterKateg[index] = TempKategEin[katIndex].UnterKateg[index - 1];
+                            TempKategEin[katIndex].DefWert[index] = TempKategEin[katIndex].DefWert[index - 1];
+                            TempKategEin[katIndex].UnterKateg[index - 1] = temp.UnterKateg[0];
+                            TempKategEin[katIndex].DefWert[index - 1] = temp.DefWert[0];
+                        }
+                    } else {
+                        result = rdbAusFix.Checked;
+                        if (result) {
+                            katIndex = Get_Kateg_Von_UnterKateg(TempKategAusFix);
+                            result = katIndex > -1;
+                            if (result) {
+                                temp.UnterKateg = new string[1];
+                                temp.DefWert = new float[1];
+                                temp.UnterKateg[0] = TempKategAusFix[katIndex].UnterKateg[index];
+                                temp.DefWert[0] = TempKategAusFix[katIndex].DefWert[index];
+                                TempKategAusFix[katIndex].UnterKateg[index] = TempKategAusFix[katIndex].UnterKateg[index - 1];
+                                TempKategAusFix[katIndex].DefWert[index] = TempKategAusFix[katIndex].DefWert[index - 1];
+                                TempKategAusFix[katIndex].UnterKateg[index - 1] = temp.UnterKateg[0];
+                                TempKategAusFix[katIndex].DefWert[index - 1] = temp.DefWert[0];
+                            }
+                        } else {
+                            result = rdbAusVar.Checked;
+                            if (result) {
+                                katIndex = Get_Kateg_Von_UnterKateg(TempKategAusVar);
+                                result = katIndex > -1;
+                                if (result) {
+                                    temp.UnterKateg = new string[1];
+                                    temp.DefWert = new float[1];
+                                    temp.UnterKateg[0] = TempKategAusVar[katIndex].UnterKateg[index];
+                                    temp.DefWert[0] = TempKategAusVar[katIndex].DefWert[index];
+                                    TempKategAusVar[katIndex].UnterKateg[index] = TempKategAusVar[katIndex].UnterKateg[index - 1];
+                                    TempKategAusVar[katIndex].DefWert[index] = TempKategAusVar[katIndex].DefWert[index - 1];
+                                    TempKategAusVar[katIndex].UnterKateg[index - 1] = temp.UnterKateg[0];
+                                    TempKategAusVar[katIndex].DefWert[index - 1] = temp.DefWert[0];
+                                }
+                            }
+                        }
+                    }
+
+                    // The selection goes to index - 1 so that it stays on the subcategory that
+                    // moved up.
+                    Show_UnterKat();
+                    lstUntKat.SelectedIndex = index - 1;
+                }
+            }
+        }
+    }
+}
