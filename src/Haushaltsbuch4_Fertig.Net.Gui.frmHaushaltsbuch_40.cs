@@ -428,5 +428,31 @@ namespace Haushaltsbuch_4._0
 				tabTabelle.TabPages[3].Enabled = true;
 			}
 		} // Einstellen_Version.
+
+		public frmHaushaltsbuch_40()
+		{
+			InitializeComponent();
+		}
+
+		private void frmHaushaltsbuch_40_Load(object sender, System.EventArgs e)
+		{
+			Sprache_Einstellen_Haupt();
+			Einstellen_Version_Haupt();
+		}
+
+		private void tabTabelle_SelectedIndexChanged(object sender, System.EventArgs e)
+		{
+			Deselektiere_Grid("Einnahmen");
+			Deselektiere_Grid("AusgabenFix");
+			Deselektiere_Grid("AusgabenVar");
+		}
+
+		private void mnuOptionen_Click(object sender, System.EventArgs e)
+		{
+			using (frmOptionen optionen = new frmOptionen())
+			{
+				optionen.ShowDialog(this);
+			}
+		}
 	}
 }

@@ -488,5 +488,123 @@ namespace Haushaltsbuch_4._0 {
                 }
             }
         }
+
+        // Working copies of mdlDateiInOut's categories, made on Load; edits here do not reach them.
+        private mdlDateiInOut.Kateg[] TempKategEin, TempKategAusFix, TempKategAusVar;
+        // The selected category; it stays when a subcategory is selected.
+        private int IndexKateg = -1;
+        // Direction of the last sort: true is ascending.
+        private bool d;
+
+        public frmOptionen()
+        {
+            InitializeComponent();
+        }
+
+        private void frmOptionen_Load(object sender, EventArgs e)
+        {
+            TempKategEin = Kopie(mdlDateiInOut.KategEin);
+            TempKategAusFix = Kopie(mdlDateiInOut.KategAusFix);
+            TempKategAusVar = Kopie(mdlDateiInOut.KategAusVar);
+            Show_Kateg();
+        }
+
+        private static mdlDateiInOut.Kateg[] Kopie(mdlDateiInOut.Kateg[] kateg)
+        {
+            if (kateg == null) return null;
+            mdlDateiInOut.Kateg[] kopie = (mdlDateiInOut.Kateg[])kateg.Clone();
+            for (int kat = 0; kat < kopie.Length; kat++) {
+                kopie[kat].UnterKateg = (string[])kopie[kat].UnterKateg.Clone();
+                kopie[kat].DefWert = (float[])kopie[kat].DefWert.Clone();
+            }
+
+            return kopie;
+        }
+
+        private void rdbArt_CheckedChanged(object sender, EventArgs e)
+        {
+            if (((RadioButton)sender).Checked) {
+                IndexKateg = -1;
+                Show_Kateg();
+                Show_UnterKat();
+            }
+        }
+
+        private void lstKateg_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (lstKateg.SelectedIndex > -1) {
+                IndexKateg = lstKateg.SelectedIndex;
+                Show_UnterKat();
+            }
+        }
+
+        /// <summary>
+        /// Selecting a subcategory clears the category selection, so that delete, sort and move
+        /// up act on the subcategory. IndexKateg keeps the category.
+        /// </summary>
+        private void lstUntKat_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (lstUntKat.SelectedIndex > -1) lstKateg.SelectedIndex = -1;
+        }
+
+        /// <summary>
+        /// The categories of the kind that the radio buttons choose.
+        /// </summary>
+        private mdlDateiInOut.Kateg[] Kateg_Art()
+        {
+            if (rdbEin.Checked) return TempKategEin;
+            if (rdbAusFix.Checked) return TempKategAusFix;
+            return rdbAusVar.Checked ? TempKategAusVar : null;
+        }
+
+        private void Show_Kateg()
+        {
+            mdlDateiInOut.Kateg[] kateg = Kateg_Art();
+            lstKateg.Items.Clear();
+            if (kateg != null) foreach (mdlDateiInOut.Kateg kat in kateg) lstKateg.Items.Add(kat.Name);
+        }
+
+        private void Show_UnterKat()
+        {
+            mdlDateiInOut.Kateg[] kateg = Kateg_Art();
+            lstUntKat.Items.Clear();
+            if (kateg != null && IndexKateg > -1 && IndexKateg <= Information.UBound(kateg, 1)) lstUntKat.Items.AddRange(kateg[IndexKateg].UnterKateg);
+        }
+
+        /// <summary>
+        /// Sorts the categories when one is selected, else the subcategories of category
+        /// IndexKateg; true is ascending. Subcategories and default amounts move with their name,
+        /// and the selected entry stays selected.
+        /// </summary>
+        private void Sort_Kateg_Alp(bool aufsteigend)
+        {
+            mdlDateiInOut.Kateg[] kateg = Kateg_Art();
+            if (lstKateg.SelectedIndex > -1) {
+                mdlDateiInOut.Kateg gewaehlt = kateg[lstKateg.SelectedIndex];
+                Array.Sort(Array.ConvertAll(kateg, kat => kat.Name), kateg);
+                if (!aufsteigend) Array.Reverse(kateg);
+                Show_Kateg();
+                lstKateg.SelectedIndex = Array.IndexOf(kateg, gewaehlt);
+            } else {
+                string gewaehlt = (string)lstUntKat.SelectedItem;
+                Array.Sort(kateg[IndexKateg].UnterKateg, kateg[IndexKateg].DefWert);
+                if (!aufsteigend) {
+                    Array.Reverse(kateg[IndexKateg].UnterKateg);
+                    Array.Reverse(kateg[IndexKateg].DefWert);
+                }
+
+                Show_UnterKat();
+                lstUntKat.SelectedIndex = Array.IndexOf(kateg[IndexKateg].UnterKateg, gewaehlt);
+            }
+        }
+
+        /// <summary>
+        /// The index of the category whose subcategories lstUntKat shows; -1 when there is none.
+        /// </summary>
+        private int Get_Kateg_Von_UnterKateg(mdlDateiInOut.Kateg[] kateg)
+        {
+            if (kateg == null || IndexKateg > Information.UBound(kateg, 1)) return -1;
+            return IndexKateg;
+        }
     }
 }
