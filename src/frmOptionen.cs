@@ -490,7 +490,7 @@ namespace Haushaltsbuch_4._0 {
         }
 
         // Working copies of mdlDateiInOut's categories, made on Load; edits here do not reach them.
-        private mdlDateiInOut.Kateg[] TempKategEin, TempKategAusFix, TempKategAusVar;
+        internal mdlDateiInOut.Kateg[] TempKategEin, TempKategAusFix, TempKategAusVar;
         // The selected category; it stays when a subcategory is selected.
         private int IndexKateg = -1;
         // Direction of the last sort: true is ascending.
