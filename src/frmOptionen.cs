@@ -29,11 +29,14 @@ namespace Haushaltsbuch_4._0 {
                             lastKat = Information.UBound(TempKategEin, 1) - 1;
                             for (kat = startKat; kat <= lastKat; kat++) {
                                 TempKategEin[kat].Name = TempKategEin[kat + 1].Name;
-                                // The subcategory arrays of slot kat are grown one element at a
-                                // time to the length of slot kat + 1. CopyArray keeps the old
-                                // contents, and each slot ends up with fresh arrays that are not
-                                // shared with its neighbour. Both UnterKateg and DefWert are
-                                // resized on each pass, so the two arrays stay the same length.
+                                // The subcategory arrays of slot kat are emptied, then grown one
+                                // element at a time to the length of slot kat + 1, so slot kat
+                                // holds exactly its subcategories, none when it has none. Each
+                                // slot ends up with fresh arrays that are not shared with its
+                                // neighbour. Both UnterKateg and DefWert are resized on each
+                                // pass, so the two arrays stay the same length.
+                                TempKategEin[kat].UnterKateg = new string[0];
+                                TempKategEin[kat].DefWert = new float[0];
                                 int startUnt = 0;
                                 lastUnt = Information.UBound(TempKategEin[kat + 1].UnterKateg, 1);
                                 for (unt = startUnt; unt <= lastUnt; unt++) {
@@ -63,6 +66,8 @@ namespace Haushaltsbuch_4._0 {
                                 lastKat = Information.UBound(TempKategAusFix, 1) - 1;
                                 for (kat = startKat; kat <= lastKat; kat++) {
                                     TempKategAusFix[kat].Name = TempKategAusFix[kat + 1].Name;
+                                    TempKategAusFix[kat].UnterKateg = new string[0];
+                                    TempKategAusFix[kat].DefWert = new float[0];
                                     int startUnt = 0;
                                     lastUnt = Information.UBound(TempKategAusFix[kat + 1].UnterKateg, 1);
                                     for (unt = startUnt; unt <= lastUnt; unt++) {
@@ -89,6 +94,8 @@ namespace Haushaltsbuch_4._0 {
                                     lastKat = Information.UBound(TempKategAusVar, 1) - 1;
                                     for (kat = startKat; kat <= lastKat; kat++) {
                                         TempKategAusVar[kat].Name = TempKategAusVar[kat + 1].Name;
+                                        TempKategAusVar[kat].UnterKateg = new string[0];
+                                        TempKategAusVar[kat].DefWert = new float[0];
                                         int startUnt = 0;
                                         lastUnt = Information.UBound(TempKategAusVar[kat + 1].UnterKateg, 1);
                                         for (unt = startUnt; unt <= lastUnt; unt++) {
@@ -228,16 +235,17 @@ namespace Haushaltsbuch_4._0 {
                     result = rdbEin.Checked;
                     if (result) {
                         // Step 1 of the swap: copy name, subcategories and default amounts of slot
-                        // index into temp, building fresh arrays.
+                        // index into temp, building fresh arrays. Each step first empties the
+                        // target's arrays, so a source without subcategories leaves none.
                         temp.Name = TempKategEin[index].Name;
+                        temp.UnterKateg = new string[0];
+                        temp.DefWert = new float[0];
                         int startTemp = 0;
                         lastTemp = Information.UBound(TempKategEin[index].UnterKateg, 1);
                         for (unt = startTemp; unt <= lastTemp; unt++) {
                             result = unt == 0;
                             if (result) {
-                                // At unt 0 the arrays are created new instead of resized. This
-                                // drops any longer arrays left over from a previous use of temp or
-                                // of the slot.
+                                // At unt 0 the arrays are created new instead of resized.
                                 temp.UnterKateg = new string[1];
                                 temp.DefWert = new float[1];
                             } else {
@@ -253,6 +261,8 @@ namespace Haushaltsbuch_4._0 {
                         // rebuilt to the predecessor's length, which may be shorter or longer than
                         // the slot's own.
                         TempKategEin[index].Name = TempKategEin[index - 1].Name;
+                        TempKategEin[index].UnterKateg = new string[0];
+                        TempKategEin[index].DefWert = new float[0];
                         int startCur = 0;
                         lastCur = Information.UBound(TempKategEin[index - 1].UnterKateg, 1);
                         for (unt = startCur; unt <= lastCur; unt++) {
@@ -272,6 +282,8 @@ namespace Haushaltsbuch_4._0 {
                         // Step 3: the predecessor's slot receives the saved copy from temp, sized
                         // to temp's subcategory count.
                         TempKategEin[index - 1].Name = temp.Name;
+                        TempKategEin[index - 1].UnterKateg = new string[0];
+                        TempKategEin[index - 1].DefWert = new float[0];
                         int startPrev = 0;
                         lastPrev = Information.UBound(temp.UnterKateg, 1);
                         for (unt = startPrev; unt <= lastPrev; unt++) {
@@ -297,6 +309,8 @@ namespace Haushaltsbuch_4._0 {
                         if (result) {
                             // Same three-step swap through temp for the fixed expenses.
                             temp.Name = TempKategAusFix[index].Name;
+                            temp.UnterKateg = new string[0];
+                            temp.DefWert = new float[0];
                             int startTemp = 0;
                             lastTemp = Information.UBound(TempKategAusFix[index].UnterKateg, 1);
                             for (unt = startTemp; unt <= lastTemp; unt++) {
@@ -314,6 +328,8 @@ namespace Haushaltsbuch_4._0 {
                             }
 
                             TempKategAusFix[index].Name = TempKategAusFix[index - 1].Name;
+                            TempKategAusFix[index].UnterKateg = new string[0];
+                            TempKategAusFix[index].DefWert = new float[0];
                             int startCur = 0;
                             lastCur = Information.UBound(TempKategAusFix[index - 1].UnterKateg, 1);
                             for (unt = startCur; unt <= lastCur; unt++) {
@@ -331,6 +347,8 @@ namespace Haushaltsbuch_4._0 {
                             }
 
                             TempKategAusFix[index - 1].Name = temp.Name;
+                            TempKategAusFix[index - 1].UnterKateg = new string[0];
+                            TempKategAusFix[index - 1].DefWert = new float[0];
                             int startPrev = 0;
                             lastPrev = Information.UBound(temp.UnterKateg, 1);
                             for (unt = startPrev; unt <= lastPrev; unt++) {
@@ -356,6 +374,8 @@ namespace Haushaltsbuch_4._0 {
                             if (result) {
                                 // Same three-step swap through temp for the variable expenses.
                                 temp.Name = TempKategAusVar[index].Name;
+                                temp.UnterKateg = new string[0];
+                                temp.DefWert = new float[0];
                                 int startTemp = 0;
                                 lastTemp = Information.UBound(TempKategAusVar[index].UnterKateg, 1);
                                 for (unt = startTemp; unt <= lastTemp; unt++) {
@@ -373,6 +393,8 @@ namespace Haushaltsbuch_4._0 {
                                 }
 
                                 TempKategAusVar[index].Name = TempKategAusVar[index - 1].Name;
+                                TempKategAusVar[index].UnterKateg = new string[0];
+                                TempKategAusVar[index].DefWert = new float[0];
                                 int startCur = 0;
                                 lastCur = Information.UBound(TempKategAusVar[index - 1].UnterKateg, 1);
                                 for (unt = startCur; unt <= lastCur; unt++) {
@@ -390,6 +412,8 @@ namespace Haushaltsbuch_4._0 {
                                 }
 
                                 TempKategAusVar[index - 1].Name = temp.Name;
+                                TempKategAusVar[index - 1].UnterKateg = new string[0];
+                                TempKategAusVar[index - 1].DefWert = new float[0];
                                 int startPrev = 0;
                                 lastPrev = Information.UBound(temp.UnterKateg, 1);
                                 for (unt = startPrev; unt <= lastPrev; unt++) {

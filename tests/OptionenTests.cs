@@ -135,5 +135,28 @@ namespace Haushaltsbuch_4._0
 				Pruefe_DefWert(Temp(f, art));
 			}
 		}
+
+		[Theory]
+		[InlineData(0)]
+		[InlineData(1)]
+		[InlineData(2)]
+		public void CategoryWithoutSubcategories_MovesUpAndShiftsDown(int art)
+		{
+			using (frmOptionen f = Dialog(art, K("A", "a1"), K("B", "b2"), K("C", "c3")))
+			{
+				f.lstKateg.SelectedIndex = 2;
+				f.lstUntKat.SelectedIndex = 0;
+				f.cmdKatEntf.PerformClick();
+				f.lstKateg.SelectedIndex = 2;
+				f.cmdKatAuf.PerformClick();
+				Pruefe(f, new[] { "A", "C", "B" }, 1);
+				f.lstKateg.SelectedIndex = 0;
+				f.cmdKatEntf.PerformClick();
+				Pruefe(f, new[] { "C", "B" }, 0);
+				f.lstKateg.SelectedIndex = 1;
+				Pruefe(f, new[] { "C", "B" }, 1, "b2");
+				Pruefe_DefWert(Temp(f, art));
+			}
+		}
 	}
 }
