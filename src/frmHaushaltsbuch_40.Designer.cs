@@ -82,7 +82,8 @@ namespace Haushaltsbuch_4._0
 			Load += new System.EventHandler(frmHaushaltsbuch_40_Load);
 		}
 
-		private static T Neu<T>(Control Eltern, int x, int y, int Breite, int Hoehe) where T : Control, new()
+		// Creates a control at the given place in Eltern; frmOptionen's designer uses it too.
+		internal static T Neu<T>(Control Eltern, int x, int y, int Breite, int Hoehe) where T : Control, new()
 		{
 			T neu = new T();
 			neu.SetBounds(x, y, Breite, Hoehe);
