@@ -155,6 +155,9 @@ namespace Haushaltsbuch_4._0
 				Pruefe(f, new[] { "C", "B" }, 0);
 				f.lstKateg.SelectedIndex = 1;
 				Pruefe(f, new[] { "C", "B" }, 1, "b2");
+				f.cmdKatAuf.PerformClick();
+				f.lstKateg.SelectedIndex = 1;
+				Pruefe(f, new[] { "B", "C" }, 1);
 				Pruefe_DefWert(Temp(f, art));
 			}
 		}
