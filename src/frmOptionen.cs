@@ -195,20 +195,21 @@ namespace Haushaltsbuch_4._0 {
         }
 
         /// <summary>
-        /// Sorts only while a category or a subcategory is selected. The field d holds the current
-        /// direction: each click passes the opposite direction to Sort_Kateg_Alp, swaps the button
-        /// image to match and flips d, so clicks alternate between the two orders.
+        /// Sorts only while a category or a subcategory is selected. The field Aufsteigend holds
+        /// the current direction: each click passes the opposite direction to Sort_Kateg_Alp,
+        /// swaps the button image to match and flips Aufsteigend, so clicks alternate between the
+        /// two orders.
         /// </summary>
         private void cmdAlpOrdnen_Click(object sender, EventArgs e)
         {
-            if (lstKateg.SelectedIndex > -1 | lstUntKat.SelectedIndex > -1) if (d) {
+            if (lstKateg.SelectedIndex > -1 | lstUntKat.SelectedIndex > -1) if (Aufsteigend) {
                     Sort_Kateg_Alp(false);
                     cmdAlpOrdnen.Image = imgOptionen.Images[0];
-                    d = false;
+                    Aufsteigend = false;
                 } else {
                     Sort_Kateg_Alp(true);
                     cmdAlpOrdnen.Image = imgOptionen.Images[1];
-                    d = true;
+                    Aufsteigend = true;
                 }
         }
 
@@ -518,7 +519,7 @@ namespace Haushaltsbuch_4._0 {
         // The selected category; it stays when a subcategory is selected.
         private int IndexKateg = -1;
         // Direction of the last sort: true is ascending.
-        private bool d;
+        private bool Aufsteigend;
 
         public frmOptionen()
         {
