@@ -293,13 +293,8 @@ namespace Haushaltsbuch_4._0 {
                                 TempKategEin[index - 1].UnterKateg = new string[1];
                                 TempKategEin[index - 1].DefWert = new float[1];
                             } else {
-                                checked {
-                                    TempKategEin[index - 1].UnterKateg = (string[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategEin[index - 1].UnterKateg, new string[unt + 1]);
-                                }
-
-                                checked {
-                                    TempKategEin[index - 1].DefWert = (float[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategEin[index - 1].DefWert, new float[unt + 1]);
-                                }
+                                TempKategEin[index - 1].UnterKateg = (string[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategEin[index - 1].UnterKateg, new string[unt + 1]);
+                                TempKategEin[index - 1].DefWert = (float[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategEin[index - 1].DefWert, new float[unt + 1]);
                             }
 
                             TempKategEin[index - 1].UnterKateg[unt] = temp.UnterKateg[unt];
@@ -358,13 +353,8 @@ namespace Haushaltsbuch_4._0 {
                                     TempKategAusFix[index - 1].UnterKateg = new string[1];
                                     TempKategAusFix[index - 1].DefWert = new float[1];
                                 } else {
-                                    checked {
-                                        TempKategAusFix[index - 1].UnterKateg = (string[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategAusFix[index - 1].UnterKateg, new string[unt + 1]);
-                                    }
-
-                                    checked {
-                                        TempKategAusFix[index - 1].DefWert = (float[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategAusFix[index - 1].DefWert, new float[unt + 1]);
-                                    }
+                                    TempKategAusFix[index - 1].UnterKateg = (string[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategAusFix[index - 1].UnterKateg, new string[unt + 1]);
+                                    TempKategAusFix[index - 1].DefWert = (float[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategAusFix[index - 1].DefWert, new float[unt + 1]);
                                 }
 
                                 TempKategAusFix[index - 1].UnterKateg[unt] = temp.UnterKateg[unt];
@@ -423,13 +413,8 @@ namespace Haushaltsbuch_4._0 {
                                         TempKategAusVar[index - 1].UnterKateg = new string[1];
                                         TempKategAusVar[index - 1].DefWert = new float[1];
                                     } else {
-                                        checked {
-                                            TempKategAusVar[index - 1].UnterKateg = (string[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategAusVar[index - 1].UnterKateg, new string[unt + 1]);
-                                        }
-
-                                        checked {
-                                            TempKategAusVar[index - 1].DefWert = (float[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategAusVar[index - 1].DefWert, new float[unt + 1]);
-                                        }
+                                        TempKategAusVar[index - 1].UnterKateg = (string[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategAusVar[index - 1].UnterKateg, new string[unt + 1]);
+                                        TempKategAusVar[index - 1].DefWert = (float[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategAusVar[index - 1].DefWert, new float[unt + 1]);
                                     }
 
                                     TempKategAusVar[index - 1].UnterKateg[unt] = temp.UnterKateg[unt];
