@@ -18,7 +18,7 @@ namespace Haushaltsbuch_4._0 {
                     // Deleting the last entry of a list with more than one entry keeps only the
                     // first IndexKateg elements. For example, with UBound 3 and IndexKateg 3 the
                     // array is cut to length 3, so no shifting is needed.
-                    if (result) TempKategEin = (mdlDateiInOut.Kateg[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategEin, new mdlDateiInOut.Kateg[IndexKateg - 1 + 1]); else {
+                    if (result) TempKategEin = (mdlDateiInOut.Kateg[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategEin, new mdlDateiInOut.Kateg[IndexKateg]); else {
                         result = Information.UBound(TempKategEin, 1) == 0;
                         // A list with a single entry (UBound 0) becomes null instead of an empty
                         // array, so later code that checks this list must allow for null.
@@ -49,7 +49,7 @@ namespace Haushaltsbuch_4._0 {
 
                             // Drops the last element, which is now a duplicate of the one before
                             // it after the shift. For example, UBound 4 gives a new length of 4.
-                            TempKategEin = (mdlDateiInOut.Kateg[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategEin, new mdlDateiInOut.Kateg[Information.UBound(TempKategEin, 1) - 1 + 1]);
+                            TempKategEin = (mdlDateiInOut.Kateg[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategEin, new mdlDateiInOut.Kateg[Information.UBound(TempKategEin, 1)]);
                         }
                     }
                 } else {
@@ -59,7 +59,7 @@ namespace Haushaltsbuch_4._0 {
                         // Same rule as for income: cut the array when the selection is the last of
                         // several entries, set it to null when it is the only entry, otherwise
                         // shift down and shorten.
-                        if (check) TempKategAusFix = (mdlDateiInOut.Kateg[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategAusFix, new mdlDateiInOut.Kateg[IndexKateg - 1 + 1]); else {
+                        if (check) TempKategAusFix = (mdlDateiInOut.Kateg[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategAusFix, new mdlDateiInOut.Kateg[IndexKateg]); else {
                             result = Information.UBound(TempKategAusFix, 1) == 0;
                             if (result) TempKategAusFix = null; else {
                                 int startKat = IndexKateg;
@@ -78,7 +78,7 @@ namespace Haushaltsbuch_4._0 {
                                     }
                                 }
 
-                                TempKategAusFix = (mdlDateiInOut.Kateg[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategAusFix, new mdlDateiInOut.Kateg[Information.UBound(TempKategAusFix, 1) - 1 + 1]);
+                                TempKategAusFix = (mdlDateiInOut.Kateg[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategAusFix, new mdlDateiInOut.Kateg[Information.UBound(TempKategAusFix, 1)]);
                             }
                         }
                     } else {
@@ -87,7 +87,7 @@ namespace Haushaltsbuch_4._0 {
                             check = IndexKateg == Information.UBound(TempKategAusVar, 1) & Information.UBound(TempKategAusVar, 1) != 0;
                             // Same rule as for income and fixed expenses, applied to the variable
                             // expenses.
-                            if (check) TempKategAusVar = (mdlDateiInOut.Kateg[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategAusVar, new mdlDateiInOut.Kateg[IndexKateg - 1 + 1]); else {
+                            if (check) TempKategAusVar = (mdlDateiInOut.Kateg[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategAusVar, new mdlDateiInOut.Kateg[IndexKateg]); else {
                                 result = Information.UBound(TempKategAusVar, 1) == 0;
                                 if (result) TempKategAusVar = null; else {
                                     int startKat = IndexKateg;
@@ -106,7 +106,7 @@ namespace Haushaltsbuch_4._0 {
                                         }
                                     }
 
-                                    TempKategAusVar = (mdlDateiInOut.Kateg[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategAusVar, new mdlDateiInOut.Kateg[Information.UBound(TempKategAusVar, 1) - 1 + 1]);
+                                    TempKategAusVar = (mdlDateiInOut.Kateg[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategAusVar, new mdlDateiInOut.Kateg[Information.UBound(TempKategAusVar, 1)]);
                                 }
                             }
                         }
@@ -150,7 +150,7 @@ namespace Haushaltsbuch_4._0 {
                     // Shortens UnterKateg by one element. DefWert is then sized from the new
                     // UnterKateg bound, so both arrays end with the same length. For example, with
                     // 4 subcategories (UBound 3) both arrays end at length 3.
-                    TempKategEin[IndexKateg].UnterKateg = (string[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategEin[IndexKateg].UnterKateg, new string[Information.UBound(TempKategEin[IndexKateg].UnterKateg, 1) - 1 + 1]);
+                    TempKategEin[IndexKateg].UnterKateg = (string[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategEin[IndexKateg].UnterKateg, new string[Information.UBound(TempKategEin[IndexKateg].UnterKateg, 1)]);
                     TempKategEin[IndexKateg].DefWert = (float[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategEin[IndexKateg].DefWert, new float[Information.UBound(TempKategEin[IndexKateg].UnterKateg, 1) + 1]);
                 } else {
                     result = rdbAusFix.Checked;
@@ -162,7 +162,7 @@ namespace Haushaltsbuch_4._0 {
                             TempKategAusFix[IndexKateg].DefWert[unt] = TempKategAusFix[IndexKateg].DefWert[unt + 1];
                         }
 
-                        TempKategAusFix[IndexKateg].UnterKateg = (string[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategAusFix[IndexKateg].UnterKateg, new string[Information.UBound(TempKategAusFix[IndexKateg].UnterKateg, 1) - 1 + 1]);
+                        TempKategAusFix[IndexKateg].UnterKateg = (string[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategAusFix[IndexKateg].UnterKateg, new string[Information.UBound(TempKategAusFix[IndexKateg].UnterKateg, 1)]);
                         TempKategAusFix[IndexKateg].DefWert = (float[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategAusFix[IndexKateg].DefWert, new float[Information.UBound(TempKategAusFix[IndexKateg].UnterKateg, 1) + 1]);
                     } else {
                         result = rdbAusVar.Checked;
@@ -174,7 +174,7 @@ namespace Haushaltsbuch_4._0 {
                                 TempKategAusVar[IndexKateg].DefWert[unt] = TempKategAusVar[IndexKateg].DefWert[unt + 1];
                             }
 
-                            TempKategAusVar[IndexKateg].UnterKateg = (string[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategAusVar[IndexKateg].UnterKateg, new string[Information.UBound(TempKategAusVar[IndexKateg].UnterKateg, 1) - 1 + 1]);
+                            TempKategAusVar[IndexKateg].UnterKateg = (string[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategAusVar[IndexKateg].UnterKateg, new string[Information.UBound(TempKategAusVar[IndexKateg].UnterKateg, 1)]);
                             TempKategAusVar[IndexKateg].DefWert = (float[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategAusVar[IndexKateg].DefWert, new float[Information.UBound(TempKategAusVar[IndexKateg].UnterKateg, 1) + 1]);
                         }
                     }
