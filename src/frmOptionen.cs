@@ -25,9 +25,8 @@ namespace Haushaltsbuch_4._0 {
                         if (result) TempKategEin = null; else {
                             // Any other position: each entry after IndexKateg moves one place
                             // down, and then the array is shortened by one.
-                            int startKat = IndexKateg;
                             lastKat = Information.UBound(TempKategEin, 1) - 1;
-                            for (kat = startKat; kat <= lastKat; kat++) {
+                            for (kat = IndexKateg; kat <= lastKat; kat++) {
                                 TempKategEin[kat].Name = TempKategEin[kat + 1].Name;
                                 // The subcategory arrays of slot kat are emptied, then grown one
                                 // element at a time to the length of slot kat + 1, so slot kat
@@ -37,9 +36,8 @@ namespace Haushaltsbuch_4._0 {
                                 // pass, so the two arrays stay the same length.
                                 TempKategEin[kat].UnterKateg = new string[0];
                                 TempKategEin[kat].DefWert = new float[0];
-                                int startUnt = 0;
                                 lastUnt = Information.UBound(TempKategEin[kat + 1].UnterKateg, 1);
-                                for (unt = startUnt; unt <= lastUnt; unt++) {
+                                for (unt = 0; unt <= lastUnt; unt++) {
                                     TempKategEin[kat].UnterKateg = (string[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategEin[kat].UnterKateg, new string[unt + 1]);
                                     TempKategEin[kat].DefWert = (float[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategEin[kat].DefWert, new float[unt + 1]);
                                     TempKategEin[kat].UnterKateg[unt] = TempKategEin[kat + 1].UnterKateg[unt];
@@ -62,15 +60,13 @@ namespace Haushaltsbuch_4._0 {
                         if (check) TempKategAusFix = (mdlDateiInOut.Kateg[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategAusFix, new mdlDateiInOut.Kateg[IndexKateg]); else {
                             result = Information.UBound(TempKategAusFix, 1) == 0;
                             if (result) TempKategAusFix = null; else {
-                                int startKat = IndexKateg;
                                 lastKat = Information.UBound(TempKategAusFix, 1) - 1;
-                                for (kat = startKat; kat <= lastKat; kat++) {
+                                for (kat = IndexKateg; kat <= lastKat; kat++) {
                                     TempKategAusFix[kat].Name = TempKategAusFix[kat + 1].Name;
                                     TempKategAusFix[kat].UnterKateg = new string[0];
                                     TempKategAusFix[kat].DefWert = new float[0];
-                                    int startUnt = 0;
                                     lastUnt = Information.UBound(TempKategAusFix[kat + 1].UnterKateg, 1);
-                                    for (unt = startUnt; unt <= lastUnt; unt++) {
+                                    for (unt = 0; unt <= lastUnt; unt++) {
                                         TempKategAusFix[kat].UnterKateg = (string[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategAusFix[kat].UnterKateg, new string[unt + 1]);
                                         TempKategAusFix[kat].DefWert = (float[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategAusFix[kat].DefWert, new float[unt + 1]);
                                         TempKategAusFix[kat].UnterKateg[unt] = TempKategAusFix[kat + 1].UnterKateg[unt];
@@ -90,15 +86,13 @@ namespace Haushaltsbuch_4._0 {
                             if (check) TempKategAusVar = (mdlDateiInOut.Kateg[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategAusVar, new mdlDateiInOut.Kateg[IndexKateg]); else {
                                 result = Information.UBound(TempKategAusVar, 1) == 0;
                                 if (result) TempKategAusVar = null; else {
-                                    int startKat = IndexKateg;
                                     lastKat = Information.UBound(TempKategAusVar, 1) - 1;
-                                    for (kat = startKat; kat <= lastKat; kat++) {
+                                    for (kat = IndexKateg; kat <= lastKat; kat++) {
                                         TempKategAusVar[kat].Name = TempKategAusVar[kat + 1].Name;
                                         TempKategAusVar[kat].UnterKateg = new string[0];
                                         TempKategAusVar[kat].DefWert = new float[0];
-                                        int startUnt = 0;
                                         lastUnt = Information.UBound(TempKategAusVar[kat + 1].UnterKateg, 1);
-                                        for (unt = startUnt; unt <= lastUnt; unt++) {
+                                        for (unt = 0; unt <= lastUnt; unt++) {
                                             TempKategAusVar[kat].UnterKateg = (string[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategAusVar[kat].UnterKateg, new string[unt + 1]);
                                             TempKategAusVar[kat].DefWert = (float[])Microsoft.VisualBasic.CompilerServices.Utils.CopyArray(TempKategAusVar[kat].DefWert, new float[unt + 1]);
                                             TempKategAusVar[kat].UnterKateg[unt] = TempKategAusVar[kat + 1].UnterKateg[unt];
@@ -140,9 +134,8 @@ namespace Haushaltsbuch_4._0 {
                 if (result) {
                     // Moves every subcategory after the selected one down one place. Name and
                     // default amount move together, so the two arrays keep matching indices.
-                    int startUnt = untIndex;
                     lastUnt = Information.UBound(TempKategEin[IndexKateg].UnterKateg, 1) - 1;
-                    for (unt = startUnt; unt <= lastUnt; unt++) {
+                    for (unt = untIndex; unt <= lastUnt; unt++) {
                         TempKategEin[IndexKateg].UnterKateg[unt] = TempKategEin[IndexKateg].UnterKateg[unt + 1];
                         TempKategEin[IndexKateg].DefWert[unt] = TempKategEin[IndexKateg].DefWert[unt + 1];
                     }
@@ -155,9 +148,8 @@ namespace Haushaltsbuch_4._0 {
                 } else {
                     result = rdbAusFix.Checked;
                     if (result) {
-                        int startUnt = untIndex;
                         lastUnt = Information.UBound(TempKategAusFix[IndexKateg].UnterKateg, 1) - 1;
-                        for (unt = startUnt; unt <= lastUnt; unt++) {
+                        for (unt = untIndex; unt <= lastUnt; unt++) {
                             TempKategAusFix[IndexKateg].UnterKateg[unt] = TempKategAusFix[IndexKateg].UnterKateg[unt + 1];
                             TempKategAusFix[IndexKateg].DefWert[unt] = TempKategAusFix[IndexKateg].DefWert[unt + 1];
                         }
@@ -167,9 +159,8 @@ namespace Haushaltsbuch_4._0 {
                     } else {
                         result = rdbAusVar.Checked;
                         if (result) {
-                            int startUnt = untIndex;
                             lastUnt = Information.UBound(TempKategAusVar[IndexKateg].UnterKateg, 1) - 1;
-                            for (unt = startUnt; unt <= lastUnt; unt++) {
+                            for (unt = untIndex; unt <= lastUnt; unt++) {
                                 TempKategAusVar[IndexKateg].UnterKateg[unt] = TempKategAusVar[IndexKateg].UnterKateg[unt + 1];
                                 TempKategAusVar[IndexKateg].DefWert[unt] = TempKategAusVar[IndexKateg].DefWert[unt + 1];
                             }
@@ -241,9 +232,8 @@ namespace Haushaltsbuch_4._0 {
                         temp.Name = TempKategEin[index].Name;
                         temp.UnterKateg = new string[0];
                         temp.DefWert = new float[0];
-                        int startTemp = 0;
                         lastTemp = Information.UBound(TempKategEin[index].UnterKateg, 1);
-                        for (unt = startTemp; unt <= lastTemp; unt++) {
+                        for (unt = 0; unt <= lastTemp; unt++) {
                             result = unt == 0;
                             if (result) {
                                 // At unt 0 the arrays are created new instead of resized.
@@ -264,9 +254,8 @@ namespace Haushaltsbuch_4._0 {
                         TempKategEin[index].Name = TempKategEin[index - 1].Name;
                         TempKategEin[index].UnterKateg = new string[0];
                         TempKategEin[index].DefWert = new float[0];
-                        int startCur = 0;
                         lastCur = Information.UBound(TempKategEin[index - 1].UnterKateg, 1);
-                        for (unt = startCur; unt <= lastCur; unt++) {
+                        for (unt = 0; unt <= lastCur; unt++) {
                             result = unt == 0;
                             if (result) {
                                 TempKategEin[index].UnterKateg = new string[1];
@@ -285,9 +274,8 @@ namespace Haushaltsbuch_4._0 {
                         TempKategEin[index - 1].Name = temp.Name;
                         TempKategEin[index - 1].UnterKateg = new string[0];
                         TempKategEin[index - 1].DefWert = new float[0];
-                        int startPrev = 0;
                         lastPrev = Information.UBound(temp.UnterKateg, 1);
-                        for (unt = startPrev; unt <= lastPrev; unt++) {
+                        for (unt = 0; unt <= lastPrev; unt++) {
                             result = unt == 0;
                             if (result) {
                                 TempKategEin[index - 1].UnterKateg = new string[1];
@@ -307,9 +295,8 @@ namespace Haushaltsbuch_4._0 {
                             temp.Name = TempKategAusFix[index].Name;
                             temp.UnterKateg = new string[0];
                             temp.DefWert = new float[0];
-                            int startTemp = 0;
                             lastTemp = Information.UBound(TempKategAusFix[index].UnterKateg, 1);
-                            for (unt = startTemp; unt <= lastTemp; unt++) {
+                            for (unt = 0; unt <= lastTemp; unt++) {
                                 result = unt == 0;
                                 if (result) {
                                     temp.UnterKateg = new string[1];
@@ -326,9 +313,8 @@ namespace Haushaltsbuch_4._0 {
                             TempKategAusFix[index].Name = TempKategAusFix[index - 1].Name;
                             TempKategAusFix[index].UnterKateg = new string[0];
                             TempKategAusFix[index].DefWert = new float[0];
-                            int startCur = 0;
                             lastCur = Information.UBound(TempKategAusFix[index - 1].UnterKateg, 1);
-                            for (unt = startCur; unt <= lastCur; unt++) {
+                            for (unt = 0; unt <= lastCur; unt++) {
                                 result = unt == 0;
                                 if (result) {
                                     TempKategAusFix[index].UnterKateg = new string[1];
@@ -345,9 +331,8 @@ namespace Haushaltsbuch_4._0 {
                             TempKategAusFix[index - 1].Name = temp.Name;
                             TempKategAusFix[index - 1].UnterKateg = new string[0];
                             TempKategAusFix[index - 1].DefWert = new float[0];
-                            int startPrev = 0;
                             lastPrev = Information.UBound(temp.UnterKateg, 1);
-                            for (unt = startPrev; unt <= lastPrev; unt++) {
+                            for (unt = 0; unt <= lastPrev; unt++) {
                                 result = unt == 0;
                                 if (result) {
                                     TempKategAusFix[index - 1].UnterKateg = new string[1];
@@ -367,9 +352,8 @@ namespace Haushaltsbuch_4._0 {
                                 temp.Name = TempKategAusVar[index].Name;
                                 temp.UnterKateg = new string[0];
                                 temp.DefWert = new float[0];
-                                int startTemp = 0;
                                 lastTemp = Information.UBound(TempKategAusVar[index].UnterKateg, 1);
-                                for (unt = startTemp; unt <= lastTemp; unt++) {
+                                for (unt = 0; unt <= lastTemp; unt++) {
                                     result = unt == 0;
                                     if (result) {
                                         temp.UnterKateg = new string[1];
@@ -386,9 +370,8 @@ namespace Haushaltsbuch_4._0 {
                                 TempKategAusVar[index].Name = TempKategAusVar[index - 1].Name;
                                 TempKategAusVar[index].UnterKateg = new string[0];
                                 TempKategAusVar[index].DefWert = new float[0];
-                                int startCur = 0;
                                 lastCur = Information.UBound(TempKategAusVar[index - 1].UnterKateg, 1);
-                                for (unt = startCur; unt <= lastCur; unt++) {
+                                for (unt = 0; unt <= lastCur; unt++) {
                                     result = unt == 0;
                                     if (result) {
                                         TempKategAusVar[index].UnterKateg = new string[1];
@@ -405,9 +388,8 @@ namespace Haushaltsbuch_4._0 {
                                 TempKategAusVar[index - 1].Name = temp.Name;
                                 TempKategAusVar[index - 1].UnterKateg = new string[0];
                                 TempKategAusVar[index - 1].DefWert = new float[0];
-                                int startPrev = 0;
                                 lastPrev = Information.UBound(temp.UnterKateg, 1);
-                                for (unt = startPrev; unt <= lastPrev; unt++) {
+                                for (unt = 0; unt <= lastPrev; unt++) {
                                     result = unt == 0;
                                     if (result) {
                                         TempKategAusVar[index - 1].UnterKateg = new string[1];
